@@ -7,9 +7,14 @@ namespace Psychrometrics
 	{
 		public static void Main( string[] args )
 		{
+			if( args.Length == 1 && args[0] == "about" )
+			{
+				System.Windows.Forms.Application.Run( new aboutbox() );
+				return;
+			}
 			if( args.Length != 3 )
 			{
-				Console.WriteLine( "usage: Example.exe DB WB PB  (°F, °F, inHg)" );
+				Console.WriteLine( "usage: Example.exe DB WB PB  (°F, °F, inHg)  |  Example.exe about" );
 				return;
 			}
 			double DB = double.Parse( args[0], CultureInfo.InvariantCulture );
