@@ -52,8 +52,7 @@ namespace Psychrometrics
 
 		public double Enthalpy( double DB, double WB, double PB)
 		{
-			double h=.24 * DB + ( 1061 + .444 * DB ) * HumidityRatio( DB ,WB, PB);
-			return h;
+			return .24 * DB + ( 1061 + .444 * DB ) * HumidityRatio( DB ,WB, PB);
 		}
 
 		public double SpecificVolume( double DB ,double WB, double PB)
@@ -159,7 +158,6 @@ namespace Psychrometrics
 			double j = 2.1233;
 			double k = -.012681961;
 			double denom=12440;
-			double z= 0;
 
 			// Both polynomials share denom and coefficients, so denom cancels and db 80 with AWT
 			// 48 returns exactly 1.0.
@@ -174,7 +172,7 @@ namespace Psychrometrics
 				+ k * LWT * LWT * DBREF * DBREF) / denom;
 			
 			
-			z= (c 
+			double z= (c 
 				+ d * db
 				+ e * db * db
 				+ f * AWT
