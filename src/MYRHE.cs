@@ -146,8 +146,8 @@ namespace Psychrometrics
 
 		public double CoolingCapacityFactor(double db,double AWT)
 		{
-			double LWT = 80;	// 80 degrees
-			double DBREF = 48;	// design db
+			double DBREF = 80;	// 80 degrees
+			double AWTREF = 48;	// design AWT
 			double c = 214460.64 ;
 			double d = -6007.32;
 			double e = 47.94 ;
@@ -162,14 +162,14 @@ namespace Psychrometrics
 			// Both polynomials share denom and coefficients, so denom cancels and db 80 with AWT
 			// 48 returns exactly 1.0.
 			double zw = (c 
-				+ d * LWT
-				+ e * LWT * LWT
-				+ f * DBREF
-				+ g * LWT * DBREF
-				+ h * LWT * LWT * DBREF
-				+ i * DBREF* DBREF
-				+ j * LWT * DBREF * DBREF
-				+ k * LWT * LWT * DBREF * DBREF) / denom;
+				+ d * DBREF
+				+ e * DBREF * DBREF
+				+ f * AWTREF
+				+ g * DBREF * AWTREF
+				+ h * DBREF * DBREF * AWTREF
+				+ i * AWTREF* AWTREF
+				+ j * DBREF * AWTREF * AWTREF
+				+ k * DBREF * DBREF * AWTREF * AWTREF) / denom;
 			
 			
 			double z= (c 
